@@ -114,14 +114,7 @@ namespace Volo.Abp.Localization
             }
         }
 
-        public LocalizedString this[string name, params object[] arguments]
-        {
-            get
-            {
-                var text = this[name];
-                return new LocalizedString(name, string.Format(text.Value, arguments), text.ResourceNotFound);
-            }
-        }
+        public LocalizedString this[string name, params object[] arguments] => throw new NotSupportedException();
 
         public IEnumerable<LocalizedString> GetAllStrings(bool includeParentCultures) => throw new NotSupportedException();
     }
